@@ -21,7 +21,7 @@ namespace Microsoft.SmallBasic.Library {
         public static Primitive SetArrayValue(Primitive value, Primitive array, Primitive index) {
             Primitive result = new Primitive();
 
-            foreach (var item in array.items) result.items[item.Key] = item.Value;
+            result.items = new Dictionary<string, Primitive>(array.items);
             result.items[index.ToString()] = value;
 
             return (result);
