@@ -31,7 +31,7 @@ public class GardaTraTests {
     [Fact]
     public void NOK() {
         Assert.Equal(12L, G.NOK(4, 6));
-        Assert.Equal(0L, G.NOK(0, 6));
+        Assert.Equal(0L, G.NOK(0, 0));
         Assert.Equal(0L, G.NOK(4, 0));
     }
 
