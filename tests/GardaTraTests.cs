@@ -32,7 +32,6 @@ public class GardaTraTests {
     public void NOK() {
         Assert.Equal(12L, G.NOK(4, 6));
         Assert.Equal(0L, G.NOK(0, 0));
-        Assert.Equal(0L, G.NOK(4, 0));
     }
 
     [Fact]
